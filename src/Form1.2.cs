@@ -11,6 +11,24 @@ namespace Taltezo
 {
     public partial class Form1 : Form
     {
+        // SMBus: the slave address, the register, and the data typed [0] and read back [1].
+        int[] Slave_Adderss = { 0x40 };
+        int[] Register = { 0 };
+        int[] Bus_data = { 0, 0 };
+        // GPIO per channel: [0] wanted, [1] read back.
+        int[][] GPIOM = { new[] { 0x00FF, 0 }, new[] { 0x00FF, 0 } };
+        int[][] GPIO = { new[] { 0, 0 }, new[] { 0, 0 } };
+        bool NoNoEnt = true;
+
+        int RPM;
+        int Detected_sampling_time = 1;
+        int FAN_Stop_Counter;
+        bool FAN_START_PROTECTED = false;
+        bool FAN_STOP_PROTECTED = true;
+
+        int WDT_Buffer, temp_WDT_Buffer, WDT_Tick;
+        DateTime time_WDT;
+
         /// <summary>
         /// Switches all four PoE ports of POEID together. Index [0] of POE, POEA and POEM holds the
         /// requested value and [1] holds the value last read back. WrLeave blocks re-entry while

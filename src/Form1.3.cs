@@ -70,5 +70,70 @@ namespace Taltezo {
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         delegate bool _T_OTOT (int O1, int O2);
 
+        // The exports of SIO.dll, bound in Form1_Load; the arrays hold channel 1 and channel 2.
+        _B_OBOBOBOW[] SetIOConfig_;
+        _B_IBIBIBIW[] GetIOConfig_;
+        _B_OB[] SetDIO_;
+        _B_IBIB[] GetDIO_;
+        _B_OW[] SetGPIO_;
+        _B_IW[] GetGPIO_;
+        _B_OBOBOB SetPOEConfig, SMB_WRITE;
+        _B_OBIBIB GetPOEConfig;
+        _B_OBOB SetPOE;
+        _B_OBIB GetPOE;
+        _SMB_R_ SMB_READ;
+        _B_OB Set_Fan;
+        _B_IW Get_Fan_Tachometer;
+        _B_OD SetWDT;
+        _B_NE CancelWDT, EnterSIO, LeaveSIO;
+
+        [DllImport("kernel32")]
+        static extern System.IntPtr LoadLibrary(string lpFileName);
+
+        [DllImport("kernel32")]
+        static extern System.IntPtr GetProcAddress(System.IntPtr hModule, string lpProcName);
+
+        static T Bind<T>(System.IntPtr library, string name)
+        {
+            return Marshal.GetDelegateForFunctionPointer<T>(GetProcAddress(library, name));
+        }
+
+        /// <summary>
+        /// Binds every export of the board library, then starts the CPU and GPU readouts.
+        /// </summary>
+        private void Form1_Load(object sender, System.EventArgs e)
+        {
+            System.IntPtr sio = LoadLibrary("SIO.dll");
+            if (sio == System.IntPtr.Zero)
+            {
+                // No thread has started and no export is bound yet, so Form1_FormClosed (which
+                // cancels the watchdog through the library) must not run: the program ends here.
+                MessageBox.Show("SIO.dll cannot be loaded.");
+                System.Environment.Exit(1);
+            }
+            SetIOConfig_ = new[] { Bind<_B_OBOBOBOW>(sio, "SetIOConfig1"), Bind<_B_OBOBOBOW>(sio, "SetIOConfig2") };
+            GetIOConfig_ = new[] { Bind<_B_IBIBIBIW>(sio, "GetIOConfig1"), Bind<_B_IBIBIBIW>(sio, "GetIOConfig2") };
+            SetDIO_ = new[] { Bind<_B_OB>(sio, "SetDIO1"), Bind<_B_OB>(sio, "SetDIO2") };
+            GetDIO_ = new[] { Bind<_B_IBIB>(sio, "GetDIO1"), Bind<_B_IBIB>(sio, "GetDIO2") };
+            SetGPIO_ = new[] { Bind<_B_OW>(sio, "SetGPIO1"), Bind<_B_OW>(sio, "SetGPIO2") };
+            GetGPIO_ = new[] { Bind<_B_IW>(sio, "GetGPIO1"), Bind<_B_IW>(sio, "GetGPIO2") };
+            SetPOEConfig = Bind<_B_OBOBOB>(sio, "SetPOEConfig");
+            GetPOEConfig = Bind<_B_OBIBIB>(sio, "GetPOEConfig");
+            SetPOE = Bind<_B_OBOB>(sio, "SetPOE");
+            GetPOE = Bind<_B_OBIB>(sio, "GetPOE");
+            SMB_WRITE = Bind<_B_OBOBOB>(sio, "SMB_WRITE");
+            SMB_READ = Bind<_SMB_R_>(sio, "SMB_READ");
+            Set_Fan = Bind<_B_OB>(sio, "Set_Fan");
+            Get_Fan_Tachometer = Bind<_B_IW>(sio, "Get_Fan_Tachometer");
+            SetWDT = Bind<_B_OD>(sio, "SetWDT");
+            CancelWDT = Bind<_B_NE>(sio, "CancelWDT");
+            EnterSIO = Bind<_B_NE>(sio, "EnterSIO");
+            LeaveSIO = Bind<_B_NE>(sio, "LeaveSIO");
+
+            CPU_temperature.Start();
+            CPU_frequency.Start();
+            GPU_temperature.Start();
+        }
+
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
@@ -8,6 +9,67 @@ namespace Taltezo
 {   
     public partial class Form1 : Form
     {
+        // Per DIO channel i: index [0] is the wanted value, [1] the value read back.
+        int[][] DIOIso = { new[] { 1, 0 }, new[] { 1, 0 } };
+        // [i][0] is the DI flag, [i][1] the DO flag.
+        int[][][] DIONPN = { new[] { new[] { 0, 0 }, new[] { 0, 0 } }, new[] { new[] { 0, 0 }, new[] { 0, 0 } } };
+        // [i][0] is the 16-bit path's mask, [i][1][0] the 8-bit mask.
+        int[][][] DIOM = { new[] { new[] { 0x00FF, 0 }, new[] { 0xFF } }, new[] { new[] { 0x00FF, 0 }, new[] { 0xFF } } };
+        // [i][1] is the wanted output, the read-back output and the read-back input.
+        int[][][] DIO = { new[] { new[] { 0, 0 }, new[] { 0, 0, 0 } }, new[] { new[] { 0, 0 }, new[] { 0, 0, 0 } } };
+        int[][] POE = { new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 } };
+        int[][] POEA = { new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 } };
+        int[][] POEM = { new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 }, new[] { 0, 0 } };
+        int[] MntType = new int[4];
+        int POEID = 0;
+        bool WrLeave = false;
+
+        List<RadioButton> lrbISO, lrbNonISO, lrbDONPN, lrbDOPNP, lrbDINPN, lrbDIPNP, lrbPOEA, lrbPOEM;
+        List<GroupBox> lgp_Write, lgp_Read, lgp_Read_Write;
+        List<TextBox> ltxtDO, ltxtGPOM, ltxtGPO;
+        List<Button> lbtnDO, lbtnDI;
+        List<Label> lblDI, lblGPI, lblPOEI;
+        List<PictureBox> lpbPOE;
+        List<CheckBox> lchkPOEO;
+
+        Thread Detect, FAN_SPEED, CPU_temperature, CPU_frequency, DIO_MARQUEE, GPU_temperature;
+        bool DIO_CLOSE = true;
+
+        public Form1()
+        {
+            InitializeComponent();
+            lrbISO = new List<RadioButton> { Isolated_radioButton_0, Isolated_radioButton_1 };
+            lrbNonISO = new List<RadioButton> { NonIsolated_radioButton_0, NonIsolated_radioButton_1 };
+            lgp_Write = new List<GroupBox> { DO_groupBox_0, DO_groupBox_1 };
+            ltxtDO = new List<TextBox> { DO_textBox_0, DO_textBox_1 };
+            lrbDONPN = new List<RadioButton> { DO_NPN_radioButton_0, DO_NPN_radioButton_1 };
+            lrbDOPNP = new List<RadioButton> { DO_PNP_radioButton_0, DO_PNP_radioButton_1 };
+            lbtnDO = new List<Button> { Set_DO_button_0, Set_DO_button_1 };
+            lgp_Read = new List<GroupBox> { DI_groupBox_0, DI_groupBox_1 };
+            lblDI = new List<Label> { DI_label_0, DI_label_1 };
+            lrbDINPN = new List<RadioButton> { DI_NPN_radioButton_0, DI_NPN_radioButton_1 };
+            lrbDIPNP = new List<RadioButton> { DI_PNP_radioButton_0, DI_PNP_radioButton_1 };
+            lbtnDI = new List<Button> { Get_DI_button_0, Get_DI_button_1 };
+            lgp_Read_Write = new List<GroupBox> { GPIO_groupBox_0, GPIO_groupBox_1 };
+            ltxtGPOM = new List<TextBox> { GPOM_textBox_0, GPOM_textBox_1 };
+            ltxtGPO = new List<TextBox> { GPO_textBox_0, GPO_textBox_1 };
+            lblGPI = new List<Label> { GPI_label_0, GPI_label_1 };
+            lblPOEI = new List<Label> { POE_label_0, POE_label_1, POE_label_2, POE_label_3 };
+            lpbPOE = new List<PictureBox> { POE_pictureBox_0, POE_pictureBox_1, POE_pictureBox_2, POE_pictureBox_3 };
+            lrbPOEA = new List<RadioButton> { POE_Auto_radioButton_0, POE_Auto_radioButton_1, POE_Auto_radioButton_2, POE_Auto_radioButton_3 };
+            lrbPOEM = new List<RadioButton> { POE_Manual_radioButton_0, POE_Manual_radioButton_1, POE_Manual_radioButton_2, POE_Manual_radioButton_3 };
+            lchkPOEO = new List<CheckBox> { POE_checkBox_0, POE_checkBox_1, POE_checkBox_2, POE_checkBox_3 };
+
+            Detect = new Thread(FAN_Detect);
+            CPU_temperature = new Thread(Temp_Detect);
+            CPU_frequency = new Thread(CPU_freq_Detect);
+            GPU_temperature = new Thread(GPU_Detect);
+            // Nothing starts these two; they exist so that Form1_FormClosed can check them.
+            FAN_SPEED = new Thread(() => { });
+            DIO_MARQUEE = new Thread(() => { });
+            WDT_Buffer = (int)Timeout_numericUpDown.Value;
+        }
+
         unsafe private void FAN_Detect()
         {
             ushort data = 10;

@@ -1,0 +1,74 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Taltezo.Tests
+{
+    /// <summary>The program's window, shown as Program.Main shows it, and driven through its controls.</summary>
+    sealed class Window : IDisposable
+    {
+        public readonly Form Form = new Form1();
+
+        public Window()
+        {
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true)[0];
+        }
+
+        public string Text(string name)
+        {
+            return Get<Control>(name).Text;
+        }
+
+        /// <summary>Types text into a box and leaves it, as tabbing out of it does.</summary>
+        public void Type(string name, string text)
+        {
+            Control box = Get<Control>(name);
+            box.Text = text;
+            Raise(box, "OnLeave", EventArgs.Empty);
+        }
+
+        public void Click(string name)
+        {
+            Get<Button>(name).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Keeps the window's messages flowing until the condition holds, for 15 s at most.</summary>
+        public void Until(Func<bool> condition)
+        {
+            Stopwatch waited = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(waited.Elapsed.TotalSeconds < 15, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public Thread Thread(string field)
+        {
+            return (Thread)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed) Form.Close();
+        }
+    }
+}
