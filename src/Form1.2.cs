@@ -310,9 +310,9 @@ namespace Taltezo
                 try
                 {
                     num = Convert.ToUInt16(txt.Text, 16);
-                    // Accepts 0x00 to 0xCB (0 to 203) and only a changed value, so "CB" is
+                    // Accepts 0x00 to 0xCA (0 to 202) and only a changed value, so "CB" is
                     // rejected. The same reset rules apply as for the address.
-                    if (array3[1] = num != *val && num >= 0 && num < 204)
+                    if (array3[1] = num != *val && num >= 0 && num < 203)
                     {
                         *val = num;
                     }
@@ -839,6 +839,19 @@ namespace Taltezo
                 Set_WDT_Button.Enabled = WDT_Buffer <= 3932100 && WDT_Buffer > 0;
             }
             WrLeave = false;
+        }
+
+        private void Set_WDT_Button_Click(object sender, EventArgs e)
+        {
+            // The countdown on the label starts only once the device has taken the timeout.
+            if (SetWDT((uint)WDT_Buffer))
+            {
+                temp_WDT_Buffer = WDT_Buffer;
+                WDT_Tick = 0;
+                time_WDT = DateTime.Now;
+                Timeout_counter_label.Text = WDT_Buffer.ToString();
+                WDT_timer.Start();
+            }
         }
 
         private void WDT_timer_Tick(object sender, EventArgs e)

@@ -1018,6 +1018,7 @@ namespace Taltezo
             this.Set_WDT_Button.Size = new Size(80, 30);
             this.Set_WDT_Button.Name = "Set_WDT_Button";
             this.Set_WDT_Button.Text = "Set";
+            this.Set_WDT_Button.Click += this.Set_WDT_Button_Click;
             // Timeout_counter_caption_label
             this.Timeout_counter_caption_label.Location = new Point(15, 80);
             this.Timeout_counter_caption_label.Size = new Size(100, 22);

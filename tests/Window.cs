@@ -35,13 +35,41 @@ namespace Taltezo.Tests
         {
             Control box = Get<Control>(name);
             box.Text = text;
+            // A keystroke in a numeric box marks its text as the user's, to be parsed on Value.
+            if (box is UpDownBase) typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(box, true);
             Raise(box, "OnLeave", EventArgs.Empty);
         }
 
+        /// <summary>Brings the button's tab to the front, as a user must, and clicks it.</summary>
         public void Click(string name)
         {
+            Control page = Get<Button>(name);
+            while (!(page is TabPage)) page = page.Parent;
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             Get<Button>(name).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Clicks a button that answers with a message box, closes the box and returns its text.</summary>
+        public string Message(string button)
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms)
+                    if (box != Form)
+                    {
+                        timer.Stop();
+                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            Click(button);
+            timer.Dispose();
+            return text;
         }
 
         public static void Raise(Control control, string method, EventArgs e)
