@@ -99,9 +99,10 @@ namespace Taltezo {
         }
 
         /// <summary>
-        /// Binds every export of the board library, then starts the CPU and GPU readouts.
+        /// Binds every export of the board library, reads the PoE modules, then starts the CPU and
+        /// GPU readouts.
         /// </summary>
-        private void Form1_Load(object sender, System.EventArgs e)
+        unsafe private void Form1_Load(object sender, System.EventArgs e)
         {
             System.IntPtr sio = LoadLibrary("SIO.dll");
             if (sio == System.IntPtr.Zero)
@@ -129,6 +130,22 @@ namespace Taltezo {
             CancelWDT = Bind<_B_NE>(sio, "CancelWDT");
             EnterSIO = Bind<_B_NE>(sio, "EnterSIO");
             LeaveSIO = Bind<_B_NE>(sio, "LeaveSIO");
+
+            // A PoE module that answers is marked MntType 4, and both slots of its modes and
+            // power take what it reports.
+            for (int id = 0; id < 4; id++)
+            {
+                byte ConfigA = 0, ConfigM = 0, DO_PoE = 0;
+                if (GetPOEConfig((byte)id, &ConfigA, &ConfigM))
+                {
+                    MntType[id] = 4;
+                    POEA[id][0] = POEA[id][1] = ConfigA;
+                    POEM[id][0] = POEM[id][1] = ConfigM;
+                    GetPOE((byte)id, &DO_PoE);
+                    POE[id][0] = POE[id][1] = DO_PoE;
+                }
+            }
+            Slave_Address_comboBox.SelectedIndex = 0;
 
             CPU_temperature.Start();
             CPU_frequency.Start();

@@ -716,8 +716,8 @@ namespace Taltezo
             this.POE_All_panel.Controls.Add(this.Auto_All_radioButton);
             this.POE_All_panel.Controls.Add(this.Manual_All_radioButton);
             this.POE_All_panel.Controls.Add(this.Turn_All_PoE_checkBox);
-            this.POE_All_panel.Location = new Point(60, 240);
-            this.POE_All_panel.Size = new Size(245, 32);
+            this.POE_All_panel.Location = new Point(68, 240);
+            this.POE_All_panel.Size = new Size(240, 32);
             this.POE_All_panel.Name = "POE_All_panel";
             // Auto_All_radioButton
             this.Auto_All_radioButton.Location = new Point(0, 4);
@@ -732,8 +732,8 @@ namespace Taltezo
             this.Manual_All_radioButton.Name = "Manual_All_radioButton";
             this.Manual_All_radioButton.Text = "Manual all";
             // Turn_All_PoE_checkBox
-            this.Turn_All_PoE_checkBox.Location = new Point(185, 4);
-            this.Turn_All_PoE_checkBox.Size = new Size(60, 24);
+            this.Turn_All_PoE_checkBox.Location = new Point(182, 4);
+            this.Turn_All_PoE_checkBox.Size = new Size(58, 24);
             this.Turn_All_PoE_checkBox.Name = "Turn_All_PoE_checkBox";
             this.Turn_All_PoE_checkBox.Text = "ON";
             this.Turn_All_PoE_checkBox.CheckedChanged += this.Turn_All_PoE_CheckedChanged;
