@@ -43,10 +43,11 @@ namespace Taltezo.Tests
         /// <summary>Brings the button's tab to the front, as a user must, and clicks it.</summary>
         public void Click(string name)
         {
-            Control page = Get<Button>(name);
+            Button button = Get<Button>(name);
+            Control page = button;
             while (!(page is TabPage)) page = page.Parent;
             ((TabControl)page.Parent).SelectedTab = (TabPage)page;
-            Get<Button>(name).PerformClick();
+            button.PerformClick();
             Application.DoEvents();
         }
 
