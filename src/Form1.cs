@@ -186,7 +186,11 @@ namespace Taltezo
         /// </summary>
         private void Start_Detect_Button_Click(object sender, EventArgs e)
         {
-            Detect.Start(); 
+            if (!Detect.IsAlive)
+            {
+                Detect = new Thread(FAN_Detect);
+                Detect.Start(); 
+            }
         }
 
         private void Stop_Detect_Button_Click(object sender, EventArgs e)

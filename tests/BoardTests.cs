@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -93,6 +95,26 @@ namespace Taltezo.Tests
                 Assert.Equal("2509", window.Text("RPM_now_label"));
                 window.Click("Start_fan_detected_button");
                 window.Until(() => window.Text("RPM_now_label") == "1254");
+            }
+        }
+
+        [Fact]
+        public void OlderDetectPairStartsAgainAfterStopAndOnceOnly()
+        {
+            using (Window window = new Window())
+            {
+                Action<string> press = handler => typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Form, new object[] { null, EventArgs.Empty });
+                window.Get<NumericUpDown>("PWM_numericUpDown").Value = 50;
+                press("Start_Detect_Button_Click");
+                press("Start_Detect_Button_Click");
+                window.Until(() => window.Text("RPM_now_label") == "2509");
+                press("Stop_Detect_Button_Click");
+                window.Get<NumericUpDown>("PWM_numericUpDown").Value = 100;
+                Thread.Sleep(1500);
+                Application.DoEvents();
+                Assert.Equal("2509", window.Text("RPM_now_label"));
+                press("Start_Detect_Button_Click");
+                window.Until(() => window.Text("RPM_now_label") == "5000");
             }
         }
 
