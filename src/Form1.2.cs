@@ -79,9 +79,9 @@ namespace Taltezo
             }
             Thread.Sleep(10);
             // Each write and read is done twice with short pauses. array3[0] carries success down
-            // the chain, and the port state is not changed at all if the configuration exchange
-            // failed.
-            if (array3[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0]))
+            // the chain from the PoE check, and the port state is not changed at all if the slave
+            // is no PoE module or the configuration exchange failed.
+            if (array3[0] && (array3[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0])))
             {
                 Thread.Sleep(10);
                 if (array3[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0]))

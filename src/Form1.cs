@@ -877,7 +877,7 @@ namespace Taltezo
             for (i = 0; i < 4; i++)
             {   
                 x = (1<<i);
-                if (chk[0] = lchkPOEO[i].Checked)
+                if (chk[5] = lchkPOEO[i].Checked)
                 {
                     // Bit i of POE[..][0] is the wanted power state of port i.
                     POE[POEID][0] |= x;
@@ -886,15 +886,14 @@ namespace Taltezo
                 {
                     POE[POEID][0] &= ~x;        
                 }
-                lchkPOEO[i].Text = chk[0] ? "OFF" : "ON";
+                lchkPOEO[i].Text = chk[5] ? "OFF" : "ON";
                 
               
             }
             Thread.Sleep(10);
 
-            // chk[0] is overwritten by each device call, so the earlier MntType check does not
-            // gate these calls.
-            if (chk[0] = SetPOEConfig((Byte)POEID, (Byte)POEA[POEID][0], (Byte)POEM[POEID][0]))
+            // The MntType check gates these calls, and then each device call overwrites chk[0].
+            if (chk[0] && (chk[0] = SetPOEConfig((Byte)POEID, (Byte)POEA[POEID][0], (Byte)POEM[POEID][0])))
             {
                 Thread.Sleep(10);
                 if (chk[0] = SetPOEConfig((Byte)POEID, (Byte)POEA[POEID][0], (Byte)POEM[POEID][0]))

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +82,20 @@ namespace Taltezo.Tests
                 window.Get<RadioButton>("Manual_All_radioButton").Checked = true;
                 Assert.False(window.Get<CheckBox>("Turn_All_PoE_checkBox").Checked);
                 Assert.Equal("ON", window.Get<CheckBox>("Turn_All_PoE_checkBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ModuleThatDidNotAnswerAtStartIsNotSwitched()
+        {
+            using (Window window = new Window())
+            {
+                // As if the module at address 40 had not answered when the window started.
+                ((int[])typeof(Form1).GetField("MntType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window.Form))[0] = 0;
+                window.Get<CheckBox>("POE_checkBox_2").Checked = true;
+                Assert.False(Powered(window, 2));
+                window.Get<CheckBox>("Turn_All_PoE_checkBox").Checked = true;
+                Assert.False(Powered(window, 3));
             }
         }
 
