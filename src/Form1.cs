@@ -81,7 +81,8 @@ namespace Taltezo
                 // RPM is 1350000 / (Divisor * count). For example, Divisor 2 and a count of 675
                 // give 1000 RPM.
                 RPM = 1350000 / (Divisor * data);
-                RPM_now_label.Text = RPM + "";
+                // The labels belong to the window's thread, so each loop sets them through Invoke.
+                Invoke((Action)(() => RPM_now_label.Text = RPM + ""));
                 // Detected_sampling_time is in seconds, so 1 means one reading per second.
                 Thread.Sleep(1000 * Detected_sampling_time); 
             }
@@ -107,10 +108,10 @@ namespace Taltezo
                 ohm.Rdmsr(0x1A2, ref eax, ref edx);
                 readback_TJ_MAX = ((eax & 0xFF0000) >> 16);
                 readback_TT = ((eax & 0x3F000000) >> 24);
-                TJ_MAX_temp_label.Text = readback_TJ_MAX.ToString("d") + "°C";
+                Invoke((Action)(() => TJ_MAX_temp_label.Text = readback_TJ_MAX.ToString("d") + "°C"));
                 // The throttling temperature is TjMax minus the offset. For example, 100 - 5 gives
                 // 95°C.
-                Throttling_temp_label.Text = (readback_TJ_MAX - readback_TT).ToString("d") + "°C";
+                Invoke((Action)(() => Throttling_temp_label.Text = (readback_TJ_MAX - readback_TT).ToString("d") + "°C"));
 
 
                 // MSR 0x19C (IA32_THERM_STATUS) reports the distance below TjMax in bits 16-22,
@@ -119,7 +120,7 @@ namespace Taltezo
                 readback_CPU_temp = ((eax & 0x7F0000) >> 16);
                 // The absolute temperature is TjMax minus the readout. For example, 100 - 35 gives
                 // 65°C. This depends on readback_TJ_MAX having been read earlier in the same pass.
-                CPU_temp_label.Text = (readback_TJ_MAX - readback_CPU_temp).ToString("d") + "°C";
+                Invoke((Action)(() => CPU_temp_label.Text = (readback_TJ_MAX - readback_CPU_temp).ToString("d") + "°C"));
                 Thread.Sleep(5 * 1000 * 1);
             }
         }
@@ -140,12 +141,12 @@ namespace Taltezo
                 {
                     // Update must run before Sensors is read, or the values are stale.
                     hardware.Update();
-                    GPU_label.Text = hardware.Name;
+                    Invoke((Action)(() => GPU_label.Text = hardware.Name));
                     foreach (var sensor in hardware.Sensors)
                     {
                         if (sensor.SensorType == OpenHardwareMonitor.Hardware.SensorType.Temperature)
                         {
-                            GPU_core_temp_label.Text = sensor.Value + "°C";
+                            Invoke((Action)(() => GPU_core_temp_label.Text = sensor.Value + "°C"));
                         }
                     }
                 }
@@ -174,7 +175,7 @@ namespace Taltezo
                 // times the 100 MHz bus clock gives the clock, so 24 shows "2400.00MHz".
                 ohm.Rdmsr(0x198, ref eax, ref edx);
                 IA32_PERF_STS = (eax & 0x7F00) >> 8;
-                clock_speed_label.Text = (100 * IA32_PERF_STS).ToString("f") + "MHz";
+                Invoke((Action)(() => clock_speed_label.Text = (100 * IA32_PERF_STS).ToString("f") + "MHz"));
                 Thread.Sleep(1000 * 1);   
              }
         }

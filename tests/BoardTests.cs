@@ -83,10 +83,14 @@ namespace Taltezo.Tests
         {
             using (Window window = new Window())
             {
+                int setter = 0;
+                window.Get<Label>("RPM_now_label").TextChanged += (sender, e) => setter = Thread.CurrentThread.ManagedThreadId;
                 window.Get<NumericUpDown>("PWM_numericUpDown").Value = 50;
                 Assert.Equal(128, window.Get<TrackBar>("FAN_trackBar").Value);
                 window.Click("Start_fan_detected_button");
                 window.Until(() => window.Text("RPM_now_label") == "2509");
+                // The label is set on the window's own thread, not on the detect thread.
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, setter);
                 window.Click("Stop_fan_detected_button");
                 window.Get<TrackBar>("FAN_trackBar").Value = 64;
                 Assert.Equal(25m, window.Get<NumericUpDown>("PWM_numericUpDown").Value);
