@@ -264,6 +264,10 @@ namespace Taltezo
             Hardware_control_tabPage.CausesValidation = true;
             graphics.FillRectangle(solidBrush2, tabRect);
             graphics.DrawString(obj.TabPages[e.Index].Text, font, solidBrush, obj.GetTabRect(e.Index), format);
+            font.Dispose();
+            solidBrush.Dispose();
+            solidBrush2.Dispose();
+            format.Dispose();
         }
 
         private unsafe bool TryHexTxt_SMBUS(TextBox txt, int* val, string txtfmt)

@@ -167,9 +167,9 @@ namespace Taltezo
                 // MSRs 0xE7/0xE8 are the MPERF/APERF counters, and their ratio is the
                 // effective-to-nominal clock ratio.
                 ohm.Rdmsr(0xE7, ref eax, ref edx);
-                IA32_MPERF_hl = (ulong)((edx << 32) | eax);
+                IA32_MPERF_hl = ((ulong)edx << 32) | eax;
                 ohm.Rdmsr(0xE8, ref eax, ref edx);
-                IA32_APERF_hl = (ulong)((edx << 32) | eax);
+                IA32_APERF_hl = ((ulong)edx << 32) | eax;
                 float d = (float)IA32_APERF_hl / (float)IA32_MPERF_hl;
                 // MSR 0x198 (IA32_PERF_STATUS) holds the current ratio in bits 8-14. That ratio
                 // times the 100 MHz bus clock gives the clock, so 24 shows "2400.00MHz".
