@@ -36,17 +36,12 @@ namespace Taltezo
         /// </summary>
         private unsafe void Turn_All_PoE_CheckedChanged(object sender, EventArgs e)
         {
-            bool[] array3;
-            byte b;
-            byte b2;
-            byte b3;
+            bool[] chk = new bool[6];
+            byte PoEA = 0;
+            byte PoEM = 0;
+            byte DO_PoE = 0;
             int i;
             int j;
-            bool[] array = new bool[6];
-            array3 = array;
-            b = 0;
-            b2 = 0;
-            b3 = 0;
             if (WrLeave)
             {
                 return;
@@ -61,9 +56,9 @@ namespace Taltezo
             Auto_All_radioButton.Enabled = false;
             Manual_All_radioButton.Enabled = false;
             Turn_All_PoE_checkBox.Enabled = false;
-            if (array3[0] = POEID > -1)
+            if (chk[0] = POEID > -1)
             {
-                array3[0] = MntType[POEID] == 4;
+                chk[0] = MntType[POEID] == 4;
             }
             if (Turn_All_PoE_checkBox.Checked)
             {
@@ -78,66 +73,66 @@ namespace Taltezo
                 Turn_All_PoE_checkBox.Text = "ON";
             }
             Thread.Sleep(10);
-            // Each write and read is done twice with short pauses. array3[0] carries success down
+            // Each write and read is done twice with short pauses. chk[0] carries success down
             // the chain from the PoE check, and the port state is not changed at all if the slave
             // is no PoE module or the configuration exchange failed.
-            if (array3[0] && (array3[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0])))
+            if (chk[0] && (chk[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0])))
             {
                 Thread.Sleep(10);
-                if (array3[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0]))
+                if (chk[0] = SetPOEConfig((byte)POEID, (byte)POEA[POEID][0], (byte)POEM[POEID][0]))
                 {
                     Thread.Sleep(10);
-                    if (array3[0] = GetPOEConfig((byte)POEID, &b, &b2))
+                    if (chk[0] = GetPOEConfig((byte)POEID, &PoEA, &PoEM))
                     {
                         Thread.Sleep(10);
-                        if (array3[0] = GetPOEConfig((byte)POEID, &b, &b2))
+                        if (chk[0] = GetPOEConfig((byte)POEID, &PoEA, &PoEM))
                         {
-                            POEA[POEID][1] = b;
-                            POEM[POEID][1] = b2;
+                            POEA[POEID][1] = PoEA;
+                            POEM[POEID][1] = PoEM;
                         }
                     }
                 }
             }
-            if (array3[1] = POEA[POEID][0] != POEA[POEID][1])
+            if (chk[1] = POEA[POEID][0] != POEA[POEID][1])
             {
                 POEA[POEID][0] = POEA[POEID][1];
             }
-            if (array3[2] = POEM[POEID][0] != POEM[POEID][1])
+            if (chk[2] = POEM[POEID][0] != POEM[POEID][1])
             {
                 POEM[POEID][0] = POEM[POEID][1];
             }
-            if (array3[0])
+            if (chk[0])
             {
                 Thread.Sleep(10);
-                if (array3[0] = SetPOE((byte)POEID, (byte)POE[POEID][0]))
+                if (chk[0] = SetPOE((byte)POEID, (byte)POE[POEID][0]))
                 {
                     Thread.Sleep(10);
-                    if (array3[0] = SetPOE((byte)POEID, (byte)POE[POEID][0]))
+                    if (chk[0] = SetPOE((byte)POEID, (byte)POE[POEID][0]))
                     {
                         // The 1.2 s waits give the ports time to settle before the state is read
                         // back.
                         Thread.Sleep(1200);
-                        if (array3[0] = GetPOE((byte)POEID, &b3))
+                        if (chk[0] = GetPOE((byte)POEID, &DO_PoE))
                         {
                             Thread.Sleep(1200);
-                            if (array3[0] = GetPOE((byte)POEID, &b3))
+                            if (chk[0] = GetPOE((byte)POEID, &DO_PoE))
                             {
-                                if (array3[3] = POE[POEID][1] != b3)
+                                if (chk[3] = POE[POEID][1] != DO_PoE)
                                 {
-                                    POE[POEID][1] = b3;
+                                    POE[POEID][1] = DO_PoE;
                                 }
                             }
                         }
                     }
                 }
             }
-            // array3[1] marks a changed auto mask and array3[3] a changed port state. Controls are
+            // chk[1] marks a changed auto mask and chk[3] a changed port state. Controls are
             // refreshed only when one of them changed.
-            if (array3[1] || array3[3])
+            if (chk[1] || chk[3])
             {
                 for (i = lblPOEI.Count - 1; i >= 0; i--)
                 {
-                    if (array3[3])
+                    if (chk[3])
                     {
                         // Bit i of the read-back state drives port i's checkbox and image.
                         if ((POE[POEID][1] >> i & 1) == 1)
@@ -153,19 +148,19 @@ namespace Taltezo
                             lpbPOE[i].Image = Resources.OFF;
                         }
                     }
-                    if (array3[1])
+                    if (chk[1])
                     {
-                        lrbPOEA[i].Checked = array3[4] = (POEA[POEID][0] >> i & 1) > 0;
+                        lrbPOEA[i].Checked = chk[4] = (POEA[POEID][0] >> i & 1) > 0;
                     }
                     else
                     {
-                        array3[4] = lrbPOEA[i].Checked;
+                        chk[4] = lrbPOEA[i].Checked;
                     }
-                    if (array3[1])
+                    if (chk[1])
                     {
                         // A port in auto mode cannot be switched by hand, so its output checkbox
                         // is disabled.
-                        lchkPOEO[i].Enabled = !array3[4];
+                        lchkPOEO[i].Enabled = !chk[4];
                     }
                 }
             }
@@ -234,11 +229,11 @@ namespace Taltezo
 
         private void tabcontrol_DrawItem(object sender, DrawItemEventArgs e)
         {
-            TabControl obj = (TabControl)sender;
+            TabControl tabControl = (TabControl)sender;
             Graphics graphics = e.Graphics;
             Font font;
-            SolidBrush solidBrush;
-            SolidBrush solidBrush2;
+            SolidBrush textBrush;
+            SolidBrush fillBrush;
             Rectangle tabRect;
             StringFormat format = new StringFormat
             {
@@ -247,36 +242,34 @@ namespace Taltezo
             };
             // The selected tab gets HotTrack text on a white fill. Other tabs get ControlText on a
             // transparent fill so the background shows through.
-            if (obj.SelectedIndex == e.Index)
+            if (tabControl.SelectedIndex == e.Index)
             {
                 font = new Font("Verdana", 15f, FontStyle.Bold);
-                solidBrush = new SolidBrush(SystemColors.HotTrack);
-                solidBrush2 = new SolidBrush(Color.White);
-                tabRect = obj.GetTabRect(e.Index);
+                textBrush = new SolidBrush(SystemColors.HotTrack);
+                fillBrush = new SolidBrush(Color.White);
+                tabRect = tabControl.GetTabRect(e.Index);
             }
             else
             {
                 font = new Font("Verdana", 15f, FontStyle.Bold);
-                solidBrush = new SolidBrush(SystemColors.ControlText);
-                solidBrush2 = new SolidBrush(Color.Transparent);
-                tabRect = obj.GetTabRect(e.Index);
+                textBrush = new SolidBrush(SystemColors.ControlText);
+                fillBrush = new SolidBrush(Color.Transparent);
+                tabRect = tabControl.GetTabRect(e.Index);
             }
             Hardware_control_tabPage.CausesValidation = true;
-            graphics.FillRectangle(solidBrush2, tabRect);
-            graphics.DrawString(obj.TabPages[e.Index].Text, font, solidBrush, obj.GetTabRect(e.Index), format);
+            graphics.FillRectangle(fillBrush, tabRect);
+            graphics.DrawString(tabControl.TabPages[e.Index].Text, font, textBrush, tabControl.GetTabRect(e.Index), format);
             font.Dispose();
-            solidBrush.Dispose();
-            solidBrush2.Dispose();
+            textBrush.Dispose();
+            fillBrush.Dispose();
             format.Dispose();
         }
 
         private unsafe bool TryHexTxt_SMBUS(TextBox txt, int* val, string txtfmt)
         {
-            bool[] array3;
+            bool[] chk = new bool[2];
             int num;
-            bool[] array = new bool[2];
-            array3 = array;
-            if (array3[0] = txt.Text != "")
+            if (chk[0] = txt.Text != "")
             {
                 try
                 {
@@ -285,82 +278,78 @@ namespace Taltezo
                     // value. Empty or unparseable text, including values above 0xFFFF, is reset to
                     // the current value. A parsed value out of range leaves the typed text and the
                     // value unchanged.
-                    if (array3[1] = num != *val && num >= 64 && num < 95)
+                    if (chk[1] = num != *val && num >= 64 && num < 95)
                     {
                         *val = num;
                     }
                 }
                 catch
                 {
-                    array3[0] = false;
+                    chk[0] = false;
                 }
             }
-            if (!array3[0] || array3[1])
+            if (!chk[0] || chk[1])
             {
                 txt.Text = (*val).ToString(txtfmt);
             }
             // True only when *val was changed.
-            return array3[1];
+            return chk[1];
         }
 
         private unsafe bool TryHexTxt_Register(TextBox txt, int* val, string txtfmt)
         {
-            bool[] array3;
+            bool[] chk = new bool[2];
             int num;
-            bool[] array = new bool[2];
-            array3 = array;
-            if (array3[0] = txt.Text != "")
+            if (chk[0] = txt.Text != "")
             {
                 try
                 {
                     num = Convert.ToUInt16(txt.Text, 16);
                     // Accepts 0x00 to 0xCA (0 to 202) and only a changed value, so "CB" is
                     // rejected. The same reset rules apply as for the address.
-                    if (array3[1] = num != *val && num >= 0 && num < 203)
+                    if (chk[1] = num != *val && num >= 0 && num < 203)
                     {
                         *val = num;
                     }
                 }
                 catch
                 {
-                    array3[0] = false;
+                    chk[0] = false;
                 }
             }
-            if (!array3[0] || array3[1])
+            if (!chk[0] || chk[1])
             {
                 txt.Text = (*val).ToString(txtfmt);
             }
-            return array3[1];
+            return chk[1];
         }
 
         private unsafe bool TryHexTxt_Data(TextBox txt, int* val, string txtfmt)
         {
-            bool[] array3;
+            bool[] chk = new bool[2];
             int num;
-            bool[] array = new bool[2];
-            array3 = array;
-            if (array3[0] = txt.Text != "")
+            if (chk[0] = txt.Text != "")
             {
                 try
                 {
                     num = Convert.ToUInt16(txt.Text, 16);
                     // Accepts 0x00 to 0xFF and does not require a change, so a valid entry always
                     // rewrites the text in normalized form, e.g. "a" becomes "0A".
-                    if (array3[1] = num >= 0 && num <= 255)
+                    if (chk[1] = num >= 0 && num <= 255)
                     {
                         *val = num;
                     }
                 }
                 catch
                 {
-                    array3[0] = false;
+                    chk[0] = false;
                 }
             }
-            if (!array3[0] || array3[1])
+            if (!chk[0] || chk[1])
             {
                 txt.Text = (*val).ToString(txtfmt);
             }
-            return array3[1];
+            return chk[1];
         }
 
         private unsafe void Address_textBox_Leave(object sender, EventArgs e)
@@ -400,7 +389,7 @@ namespace Taltezo
 
         private unsafe void Write_button_Click(object sender, EventArgs e)
         {
-            byte b = 0;
+            byte data = 0;
             if (WrLeave)
             {
                 return;
@@ -419,9 +408,9 @@ namespace Taltezo
                 // After the write the register is read back. The data box then shows the value the
                 // device reports (Bus_data[1]), not the one typed.
                 Thread.Sleep(2);
-                if (SMB_READ((byte)Slave_Adderss[0], (byte)Register[0], &b))
+                if (SMB_READ((byte)Slave_Adderss[0], (byte)Register[0], &data))
                 {
-                    Bus_data[1] = b;
+                    Bus_data[1] = data;
                 }
             }
             Address_textBox.Text = Slave_Adderss[0].ToString("X2");
@@ -432,7 +421,7 @@ namespace Taltezo
 
         private unsafe void Read_button_Click(object sender, EventArgs e)
         {
-            byte b = 0;
+            byte data = 0;
             if (WrLeave)
             {
                 return;
@@ -446,9 +435,9 @@ namespace Taltezo
             {
                 MessageBox.Show("Register Set Only!");
             }
-            if (SMB_READ((byte)Slave_Adderss[0], (byte)Register[0], &b))
+            if (SMB_READ((byte)Slave_Adderss[0], (byte)Register[0], &data))
             {
-                Bus_data[1] = b;
+                Bus_data[1] = data;
             }
             Address_textBox.Text = Slave_Adderss[0].ToString("X2");
             Register_textBox.Text = Register[0].ToString("X2");
@@ -458,20 +447,18 @@ namespace Taltezo
 
         private void PWM_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            double num = 2.56;
             if (WrLeave)
             {
                 return;
             }
             WrLeave = true;
-            UpDownBase val = PWM_numericUpDown;
-            if (val.Text == "")
+            if (PWM_numericUpDown.Text == "")
             {
-                val.Text = string.Concat(PWM_numericUpDown.Value);
+                PWM_numericUpDown.Text = PWM_numericUpDown.Value + "";
             }
             // Percent to trackbar units at 2.56 per percent, truncated: 50 gives 128 and 100 gives
             // 256.
-            FAN_trackBar.Value = (int)((double)(int)PWM_numericUpDown.Value * num / 1.0);
+            FAN_trackBar.Value = (int)((int)PWM_numericUpDown.Value * 2.56);
             if (FAN_trackBar.Value == 256)
             {
                 // A trackbar value of 256 is sent as 255 because casting 256 to byte would wrap to
@@ -487,18 +474,16 @@ namespace Taltezo
 
         private void PWM_numericUpDown_Leave(object sender, EventArgs e)
         {
-            double num = 2.56;
             if (WrLeave)
             {
                 return;
             }
             WrLeave = true;
-            UpDownBase val = PWM_numericUpDown;
-            if (val.Text == "")
+            if (PWM_numericUpDown.Text == "")
             {
-                val.Text = string.Concat(PWM_numericUpDown.Value);
+                PWM_numericUpDown.Text = PWM_numericUpDown.Value + "";
             }
-            FAN_trackBar.Value = (int)((double)(int)PWM_numericUpDown.Value * num / 1.0);
+            FAN_trackBar.Value = (int)((int)PWM_numericUpDown.Value * 2.56);
             if (FAN_trackBar.Value == 256)
             {
                 Set_Fan((byte)(FAN_trackBar.Value - 1));
@@ -512,7 +497,6 @@ namespace Taltezo
 
         private void FAN_trackBar_ValueChanged(object sender, EventArgs e)
         {
-            double num = 0.390625;
             if (WrLeave)
             {
                 return;
@@ -520,7 +504,7 @@ namespace Taltezo
             WrLeave = true;
             // Trackbar units back to percent at 100/256 per unit, truncated: 128 gives 50 and 255
             // gives 99.
-            PWM_numericUpDown.Value = (int)((double)FAN_trackBar.Value * num);
+            PWM_numericUpDown.Value = (int)(FAN_trackBar.Value * 0.390625);
             if (FAN_trackBar.Value == 256)
             {
                 Set_Fan((byte)(FAN_trackBar.Value - 1));
@@ -568,10 +552,10 @@ namespace Taltezo
         {
             int num = Convert.ToInt32(((Control)sender).Tag);
             WrLeave = true;
-            int num2 = GPIOM[num][0];
-            if (TryHexTxt(ltxtGPOM[num], &num2, "X4"))
+            int mask = GPIOM[num][0];
+            if (TryHexTxt(ltxtGPOM[num], &mask, "X4"))
             {
-                GPIOM[num][0] = num2;
+                GPIOM[num][0] = mask;
             }
             WrLeave = false;
         }
@@ -580,71 +564,65 @@ namespace Taltezo
         {
             int num = Convert.ToInt32(((Control)sender).Tag);
             WrLeave = true;
-            int num2 = GPIO[num][0];
-            if (TryHexTxt(ltxtGPO[num], &num2, "X4"))
+            int value = GPIO[num][0];
+            if (TryHexTxt(ltxtGPO[num], &value, "X4"))
             {
-                GPIO[num][0] = num2;
+                GPIO[num][0] = value;
             }
             WrLeave = false;
         }
 
         private unsafe void Set_GPO_Button_Click(object sender, EventArgs e)
         {
-            bool[] array3;
+            bool[] chk = new bool[4];
             int num;
-            byte b;
-            byte b2;
-            byte b3;
-            ushort num2;
-            bool[] array = new bool[4];
-            array3 = array;
+            byte DIO_iso = 0;
+            byte DIO_NPN = 0;
+            byte DIO_PNP = 0;
+            ushort Actv_sta_2 = 0;
             num = Convert.ToInt32(((Control)sender).Tag);
-            b = 0;
-            b2 = 0;
-            b3 = 0;
-            num2 = 0;
             WrLeave = true;
             // The configuration is written first and then read back into GPIOM[num][1]. Index [0]
             // is then synced to what the device reports, so the merge below uses the mask that
             // actually applies.
-            if (array3[0] = SetIOConfig_[num]((byte)DIOIso[num][0], 0, 0, (ushort)GPIOM[num][0]))
+            if (chk[0] = SetIOConfig_[num]((byte)DIOIso[num][0], 0, 0, (ushort)GPIOM[num][0]))
             {
                 Thread.Sleep(2);
-                if (array3[0] = GetIOConfig_[num](&b, &b2, &b3, &num2))
+                if (chk[0] = GetIOConfig_[num](&DIO_iso, &DIO_NPN, &DIO_PNP, &Actv_sta_2))
                 {
-                    GPIOM[num][1] = num2;
+                    GPIOM[num][1] = Actv_sta_2;
                 }
             }
-            if (array3[1] = GPIOM[num][0] != GPIOM[num][1])
+            if (chk[1] = GPIOM[num][0] != GPIOM[num][1])
             {
                 GPIOM[num][0] = GPIOM[num][1];
             }
             // A zero mask has no output bits, so the write is skipped.
-            if (array3[0] && GPIOM[num][0] > 0)
+            if (chk[0] && GPIOM[num][0] > 0)
             {
                 // With a mask of 0xFFFF every bit is written, so there is nothing to read back
                 // first and the current value counts as 0.
-                if (array3[0] = GPIOM[num][0] == 65535)
+                if (chk[0] = GPIOM[num][0] == 65535)
                 {
-                    num2 = 0;
+                    Actv_sta_2 = 0;
                 }
                 else
                 {
-                    array3[0] = GetGPIO_[num](&num2);
+                    chk[0] = GetGPIO_[num](&Actv_sta_2);
                 }
-                if (array3[0])
+                if (chk[0])
                 {
                     // Only bits set in the mask take the requested value, and the other bits keep
                     // what was just read. Example: mask 0x00FF, requested 0x1234, current 0xAB00
                     // gives 0xAB34.
-                    if (array3[0] = SetGPIO_[num]((ushort)(GPIO[num][0] & GPIOM[num][0] | (num2 & ~GPIOM[num][0]))))
+                    if (chk[0] = SetGPIO_[num]((ushort)(GPIO[num][0] & GPIOM[num][0] | (Actv_sta_2 & ~GPIOM[num][0]))))
                     {
                         Thread.Sleep(12);
-                        if (array3[0] = GetGPIO_[num](&num2))
+                        if (chk[0] = GetGPIO_[num](&Actv_sta_2))
                         {
-                            if (array3[2] = GPIO[num][1] != num2)
+                            if (chk[2] = GPIO[num][1] != Actv_sta_2)
                             {
-                                GPIO[num][1] = num2;
+                                GPIO[num][1] = Actv_sta_2;
                             }
                         }
                     }
@@ -657,45 +635,40 @@ namespace Taltezo
 
         private unsafe void Get_GPI_Button_Click(object sender, EventArgs e)
         {
-            bool[] array3;
+            bool[] chk = new bool[4];
             int num;
-            byte b;
-            byte b2;
-            byte b3;
-            ushort num2;
-            bool[] array = new bool[4];
-            array3 = array;
+            byte DIO_iso = 0;
+            byte DIO_NPN = 0;
+            byte DIO_PNP = 0;
+            ushort Actv_sta_2;
             num = Convert.ToInt32(((Control)sender).Tag);
-            b = 0;
-            b2 = 0;
-            b3 = 0;
             WrLeave = true;
-            if (array3[0] = SetIOConfig_[num]((byte)DIOIso[num][0], 0, 0, (ushort)GPIOM[num][0]))
+            if (chk[0] = SetIOConfig_[num]((byte)DIOIso[num][0], 0, 0, (ushort)GPIOM[num][0]))
             {
                 Thread.Sleep(10);
-                if (array3[0] = GetIOConfig_[num](&b, &b2, &b3, &num2))
+                if (chk[0] = GetIOConfig_[num](&DIO_iso, &DIO_NPN, &DIO_PNP, &Actv_sta_2))
                 {
-                    GPIOM[num][1] = num2;
+                    GPIOM[num][1] = Actv_sta_2;
                 }
             }
-            if (array3[1] = GPIOM[num][0] != GPIOM[num][1])
+            if (chk[1] = GPIOM[num][0] != GPIOM[num][1])
             {
                 GPIOM[num][0] = GPIOM[num][1];
             }
-            if (array3[0])
+            if (chk[0])
             {
                 // Waits for the inputs to settle after the configuration write. If the read fails,
                 // the label keeps showing the previous input value.
                 Thread.Sleep(100);
-                if (array3[0] = GetGPIO_[num](&num2))
+                if (chk[0] = GetGPIO_[num](&Actv_sta_2))
                 {
-                    if (array3[2] = GPIO[num][1] != num2)
+                    if (chk[2] = GPIO[num][1] != Actv_sta_2)
                     {
-                        GPIO[num][1] = num2;
+                        GPIO[num][1] = Actv_sta_2;
                     }
                 }
             }
-            if (array3[1])
+            if (chk[1])
             {
                 ltxtGPOM[num].Text = GPIOM[num][0].ToString("X4");
             }
@@ -803,10 +776,9 @@ namespace Taltezo
             WrLeave = true;
             bool flag;
             int wDT_Buffer;
-            UpDownBase val = Timeout_numericUpDown;
-            if (flag = val.Text == "")
+            if (flag = Timeout_numericUpDown.Text == "")
             {
-                val.Text = string.Concat(Timeout_numericUpDown.Value);
+                Timeout_numericUpDown.Text = Timeout_numericUpDown.Value + "";
             }
             else if (flag = Timeout_numericUpDown.Value != 0m)
             {
@@ -878,10 +850,9 @@ namespace Taltezo
             WrLeave = true;
             bool flag;
             int wDT_Buffer;
-            UpDownBase val = Timeout_numericUpDown;
-            if (flag = val.Text == "")
+            if (flag = Timeout_numericUpDown.Text == "")
             {
-                val.Text = string.Concat(Timeout_numericUpDown.Value);
+                Timeout_numericUpDown.Text = Timeout_numericUpDown.Value + "";
             }
             else if (flag = Timeout_numericUpDown.Value != 0m)
             {
