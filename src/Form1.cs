@@ -549,7 +549,7 @@ namespace Taltezo
                 // POEA[..][0] is its auto flag.
                 for (i = lblPOEI.Count - 1; i >= 0; i--)
                 {   
-                    lpbPOE[i].Image = (((POE[POEID][1] >> i) & 1) > 0) ? (Image)Taltezo.Properties.Resources.ON : (Image)Taltezo.Properties.Resources.OFF;
+                    lpbPOE[i].Image = (((POE[POEID][1] >> i) & 1) > 0) ? Taltezo.Properties.Resources.ON : Taltezo.Properties.Resources.OFF;
                     if (chk[0] = ((POEA[POEID][0] >> i) & 1) > 0)
                     {
                         lrbPOEA[i].Checked = true;
@@ -675,13 +675,13 @@ namespace Taltezo
             {
                 lchkPOEO[j].Checked = true;
                 lchkPOEO[j].Text = "OFF";
-                lpbPOE[j].Image = (Image)Taltezo.Properties.Resources.ON;
+                lpbPOE[j].Image = Taltezo.Properties.Resources.ON;
             }
             else
             {
                 lchkPOEO[j].Checked = false;
                 lchkPOEO[j].Text = "ON";
-                lpbPOE[j].Image = (Image)Taltezo.Properties.Resources.OFF;
+                lpbPOE[j].Image = Taltezo.Properties.Resources.OFF;
             }
             for(i= 0; i < 4; i++){
                 lrbPOEA[i].Enabled = true;
@@ -772,13 +772,13 @@ namespace Taltezo
                     {
                         lchkPOEO[i].Checked = true;
                         lchkPOEO[i].Text = "OFF";
-                        lpbPOE[i].Image = (Image)Taltezo.Properties.Resources.ON;
+                        lpbPOE[i].Image = Taltezo.Properties.Resources.ON;
                     }
                     else
                     {
                         lchkPOEO[i].Checked = false;
                         lchkPOEO[i].Text = "ON";
-                        lpbPOE[i].Image = (Image)Taltezo.Properties.Resources.OFF;
+                        lpbPOE[i].Image = Taltezo.Properties.Resources.OFF;
                     }
                 }
             }
@@ -946,7 +946,7 @@ namespace Taltezo
                 for (i = lblPOEI.Count - 1; i >= 0; i--)
                 {
                     if (chk[3])
-                        lpbPOE[i].Image = (((POE[POEID][1] >> i) & 1) > 0) ? (Image)Taltezo.Properties.Resources.ON : (Image)Taltezo.Properties.Resources.OFF;
+                        lpbPOE[i].Image = (((POE[POEID][1] >> i) & 1) > 0) ? Taltezo.Properties.Resources.ON : Taltezo.Properties.Resources.OFF;
 
                     if (chk[1])
                         lrbPOEA[i].Checked = chk[4] = (((POEA[POEID][0] >> i) & 1)>0);
