@@ -121,7 +121,7 @@ namespace Taltezo
                 // The absolute temperature is TjMax minus the readout. For example, 100 - 35 gives
                 // 65°C. This depends on readback_TJ_MAX having been read earlier in the same pass.
                 Invoke((Action)(() => CPU_temp_label.Text = (readback_TJ_MAX - readback_CPU_temp).ToString("d") + "°C"));
-                Thread.Sleep(5 * 1000 * 1);
+                Thread.Sleep(5 * 1000 * Detected_sampling_time);
             }
         }
 
@@ -176,7 +176,7 @@ namespace Taltezo
                 ohm.Rdmsr(0x198, ref eax, ref edx);
                 IA32_PERF_STS = (eax & 0x7F00) >> 8;
                 Invoke((Action)(() => clock_speed_label.Text = (100 * IA32_PERF_STS).ToString("f") + "MHz"));
-                Thread.Sleep(1000 * 1);   
+                Thread.Sleep(1000 * Detected_sampling_time);   
              }
         }
 
